@@ -97,6 +97,18 @@ public class DemoTests
 	}
 
 	[Fact]
+	public void Each_cloud_turns_about_the_world_up_axis_by_its_own_speed_and_its_pitch_sways ()
+	{
+		Demo.Build();
+		Run("wait 0.1", "wait 0.1", "wait 0.1");
+		Vector3 one = Angles("Cloud 1"), two = Angles("Cloud 2");
+		Assert.True(one.y > 0 && two.y > 0);
+		Assert.NotEqual(one.y, two.y);
+		Assert.NotEqual(0, one.x);
+		Assert.NotEqual(0, two.x);
+	}
+
+	[Fact]
 	public void Each_left_click_swaps_rain_and_snow ()
 	{
 		Demo.Build();

@@ -31,6 +31,14 @@ public class clouds : MonoBehaviour
 	
 	
 	
+	// Unity calls no Main on a C# script, so the random speeds are set when the cloud wakes.
+	public virtual void Awake ()
+	{
+Main();
+}
+	
+	
+	
 	public virtual void Update ()
 	{
 // Subtracting the previous xRot makes the pitch a per-frame step rather than an absolute angle, so
