@@ -165,4 +165,24 @@ public class DemoTests
 		Assert.DoesNotContain("OpenURL", exit);
 		Assert.DoesNotContain("DrawTexture", exit);
 	}
+
+	[Fact]
+	public void A_click_opens_or_closes_the_ad_on_the_rects_of_the_current_screen ()
+	{
+		Demo.Build();
+		string click = Run("click 400 300", "screen");
+		Assert.Single(Regex.Matches(click, "OpenURL https://example.com/"));
+		Assert.DoesNotContain("DrawTexture", click);
+
+		Demo.Build();
+		string exit = Run("click 680 510", "screen");
+		Assert.DoesNotContain("OpenURL", exit);
+		Assert.DoesNotContain("DrawTexture", exit);
+
+		Demo.Build();
+		Find("Ad").GetComponent<AdsInterstitial>().updateRect = true;
+		Run("wait 0.1");
+		Screen.width = 1600;
+		Assert.Contains("OpenURL", Run("wait 0.1", "click 1000 300"));
+	}
 }

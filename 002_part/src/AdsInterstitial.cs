@@ -27,8 +27,10 @@ public class AdsInterstitial : MonoBehaviour {
 	}
 	
 	void Update () {
+		// A tap also comes as a left click, so a frame with touches goes through InputTouch alone.
 		if (isShowAds)
-		InputTouch ();
+		if (Input.touchCount > 0) InputTouch ();
+		else InputMouse ();
 	}
 
 	void InputMouse () {

@@ -21,6 +21,8 @@ namespace UnityEngine
 		public static Vector3 mousePosition;
 		public static Touch[] touches = new Touch[0];
 
+		public static int touchCount { get { return touches.Length; } }
+
 		public static bool GetKeyDown (KeyCode key) { return keysDown.Contains(key); }
 
 		public static bool GetMouseButtonDown (int button) { return button == 0 && leftButtonDown; }
