@@ -51,7 +51,9 @@ public static class Demo
 		ad.buttonExit = Blank("exit");
 		ad.buttonExitRect = new AdsInterstitial.ExitClass { x = 80, y = 10, width = 10, height = 10 };
 
-		new GameObject("Connect").AddComponent<JSUseExample>();
+		GameObject connect = new GameObject("Connect");
+		connect.AddComponent<JSUseExample>();
+		connect.AddComponent<PlayService>();
 	}
 
 	static Texture2D Blank (string name)

@@ -151,38 +151,40 @@ public class DemoTests
 		Assert.DoesNotContain(PlayerLoop.objects, o => o.name == "Splash(Clone)");
 	}
 
-	[Fact]
-	public void The_ad_shows_at_start_and_a_tap_opens_it_or_closes_it ()
+	[Theory]
+	[InlineData("touch")]
+	[InlineData("click")]
+	public void The_ad_shows_at_start_and_a_tap_or_click_opens_it_once_or_closes_it (string press)
 	{
 		Demo.Build();
 		Assert.Contains("DrawTexture (640, 60, 80, 60) exit", Run("wait 0.1", "screen"));
-		string tap = Run("touch 400 300", "screen");
-		Assert.Single(Regex.Matches(tap, "OpenURL https://example.com/"));
-		Assert.DoesNotContain("DrawTexture", tap);
+		string open = Run(press + " 400 300", "screen");
+		Assert.Single(Regex.Matches(open, "OpenURL https://example.com/"));
+		Assert.DoesNotContain("DrawTexture", open);
 
 		Demo.Build();
-		string exit = Run("touch 680 510", "screen");
+		string exit = Run(press + " 680 510", "screen");
 		Assert.DoesNotContain("OpenURL", exit);
 		Assert.DoesNotContain("DrawTexture", exit);
 	}
 
 	[Fact]
-	public void A_click_opens_or_closes_the_ad_on_the_rects_of_the_current_screen ()
+	public void With_updateRect_a_click_lands_on_the_rect_worked_out_for_the_new_screen_size ()
 	{
-		Demo.Build();
-		string click = Run("click 400 300", "screen");
-		Assert.Single(Regex.Matches(click, "OpenURL https://example.com/"));
-		Assert.DoesNotContain("DrawTexture", click);
-
-		Demo.Build();
-		string exit = Run("click 680 510", "screen");
-		Assert.DoesNotContain("OpenURL", exit);
-		Assert.DoesNotContain("DrawTexture", exit);
-
 		Demo.Build();
 		Find("Ad").GetComponent<AdsInterstitial>().updateRect = true;
 		Run("wait 0.1");
 		Screen.width = 1600;
 		Assert.Contains("OpenURL", Run("wait 0.1", "click 1000 300"));
+	}
+
+	[Fact]
+	public void Connect_is_answered_by_the_play_service_and_a_drop_is_logged ()
+	{
+		Demo.Build();
+		string connect = Run("click 100 500");
+		Assert.Contains("Player Connected Event received", connect);
+		Assert.DoesNotContain("no receiver", connect);
+		Assert.Contains("Player Disconected Event received", Capture(() => Find("Connect").SendMessage("PlayerDisconected")));
 	}
 }
