@@ -9,7 +9,7 @@ public static class Demo
 
 	public static void Main ()
 	{
-		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Build();
 		string line;
 		while ((line = Console.ReadLine()) != null) Command(line);
