@@ -49,8 +49,7 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public class RangeAttribute : Attribute
 	{
-		public readonly float min, max;
-
-		public RangeAttribute (float min, float max) { this.min = min; this.max = max; }
+		// Only marks the inspector's slider bounds; nothing here reads them.
+		public RangeAttribute (float min, float max) { }
 	}
 }
