@@ -84,8 +84,10 @@ public class DemoTests
 		for (int i = 0; i < 4; i++) Assert.True(forward[i + 1] < forward[i], "speeds up for 0.5 s");
 		Assert.True(forward[0] < 0);
 		Assert.Equal(forward[4], forward[5], 3);
+		Run("key 5");
+		Assert.True(PitchSteps(1)[0] < 1.5f * forward[5], "runs on from the walk's speed");
 
-		Run("key 6");
+		Run("wait 0.6", "key 6");
 		float[] stopping = PitchSteps(6);
 		Assert.True(stopping[0] < stopping[4] - 0.1f, "slows down, not at once");
 		Assert.Equal(0, stopping[5], 3);
@@ -94,6 +96,9 @@ public class DemoTests
 		Run("key 2", "wait 0.6");
 		Assert.True(Angles("Ground").z < -1);
 		Assert.Equal(0, Angles("Ground").x, 3);
+		float left = Angles("Ground").z;
+		Run("key 3", "wait 0.1");
+		Assert.True(Angles("Ground").z < left, "turns right from the left sidewalk's speed");
 	}
 
 	[Fact]
@@ -121,11 +126,11 @@ public class DemoTests
 	}
 
 	[Fact]
-	public void A_particle_hits_only_above_max_energy_and_an_empty_emitter_is_logged ()
+	public void A_particle_hits_only_above_max_energy_and_an_empty_emitter_is_passed_over ()
 	{
 		Demo.Build();
 		string empty = Run("wait 0.1", "screen");
-		Assert.Contains("IndexOutOfRangeException: Index was outside the bounds of the array.", empty);
+		Assert.DoesNotContain("Exception", empty);
 		Assert.Contains("Button (10, 70, 200, 70) Connect", empty);
 
 		string hit = Run("particle 5 0 0 0");

@@ -8,9 +8,9 @@ public class ParticleHit : MonoBehaviour
 	
 	public virtual void LateUpdate ()
 	{
-// Reads particles[0] with no count check, so this throws on any frame the emitter has no live
-// particles.
 Particle[] particles = particleEmitter.particles;
+// A frame where the emitter has no live particles has nothing to test.
+if(particles.Length == 0) return;
 print("Particle"+(1)+"energy is"+particles[0].energy);
 		// Energy above maxEnergy is the hit marker here; only the first particle is tested.
 		if(! (particles[0].energy <= particleEmitter.maxEnergy)) 

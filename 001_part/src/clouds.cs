@@ -31,6 +31,10 @@ public class clouds : MonoBehaviour
 	
 	
 	
+	private float xSin;
+	
+	
+	
 	// Unity calls no Main on a C# script, so the random speeds are set when the cloud wakes.
 	public virtual void Awake ()
 	{
@@ -41,9 +45,10 @@ Main();
 	
 	public virtual void Update ()
 	{
-// Subtracting the previous xRot makes the pitch a per-frame step rather than an absolute angle, so
-// the total tilt swings back and forth.
-xRot  =  Mathf.Sin((Time.time  +  rotRand1)*  frik) * (xRspeed * rotRand2) - xRot;
+// Subtracting the previous sine makes the pitch a per-frame step rather than an absolute angle, so
+// the total tilt follows the sine and swings back and forth.
+xRot  =  Mathf.Sin((Time.time  +  rotRand1)*  frik) * (xRspeed * rotRand2) - xSin;
+xSin += xRot;
 
 
 

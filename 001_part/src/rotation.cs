@@ -225,9 +225,9 @@ if((TTstat == 0)== true)
 				
 if((deltaKoefU > 0) == true)
 				{
-					// Ramping up: speed goes from 0 to KoefU, for example 0.2122 * 0.5 = 0.1061
-					// halfway.
-					BSPU = KoefU*TT;
+					// Ramping up: starts at the old speed, KoefU - delta, and reaches KoefU when
+					// TT is 1; from 0 to 0.2122 it is 0.1061 halfway.
+					BSPU = KoefU - (deltaKoefU - (deltaKoefU*TT));
 					soffsetU = Time.deltaTime*BSPU;
 					pomakU += soffsetU;
 				}
@@ -245,7 +245,7 @@ if((deltaKoefU < 0) == true)
 				
 if((deltaKoefV > 0) == true)
 				{
-					BSPV = KoefV*TT;
+					BSPV = KoefV - (deltaKoefV - (deltaKoefV*TT));
 					soffsetV = Time.deltaTime*BSPV;
 					pomakV += soffsetV;
 				}
