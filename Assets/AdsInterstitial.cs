@@ -108,9 +108,7 @@ public class AdsInterstitial : MonoBehaviour {
 		float wScreen = Screen.width * width / 100f;
 		float hScreen = Screen.height * height / 100f;
 		
-		Rect result = new Rect(xScreen, yScreen, wScreen, hScreen);
-		
-		return result;
+		return new Rect(xScreen, yScreen, wScreen, hScreen);
 	}
 
 	[System.Serializable]
