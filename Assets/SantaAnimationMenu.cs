@@ -41,12 +41,11 @@ public class SantaAnimationMenu : MonoBehaviour
 	{
 // Make a background box
 Ypos = 50;
-if((GUIvisible) > 0) 
+if(GUIvisible > 0) 
 {
 GUI.Box(new Rect(18,25,150,300), textAreaString);
 GUI.Label(new Rect(Xpos,Ypos,Xsirina,Ysirina), "0 - Backwalk");
-// The first two rows use the offset without advancing Ypos, so "1 - Walk" lands at 70 and the next
-// row starts there.
+// Each row below the first is drawn one step under Ypos, and Ypos then moves down to it.
 GUI.Label(new Rect(Xpos,Ypos + Ypomak,Xsirina,Ysirina), "1 - Walk");
 Ypos = Ypos + Ypomak;
 GUI.Label(new Rect(Xpos,Ypos + Ypomak,Xsirina,Ysirina), "2 - Left sidewalk  ");
@@ -69,16 +68,16 @@ GUI.Label(new Rect(Xpos,Ypos + Ypomak,Xsirina,Ysirina), "I - Idle ");
 Ypos = Ypos + Ypomak;
 GUI.Label(new Rect(Xpos,Ypos + Ypomak,Xsirina,Ysirina), "S - Stand still ");
 Ypos = Ypos + Ypomak;
-// Last row ends at 50 + 11 * 20 = 270, inside the 300-high box that starts at 25.
+// Last row starts at 50 + 12 * 20 = 290 and ends at 320, inside the 300-high box that starts at 25.
 GUI.Label(new Rect(Xpos,Ypos + Ypomak,Xsirina,Ysirina), "T - T pose ");
 GUI.Label(new Rect(Screen.width-120,20,100,100), rotateTex);
 GUI.Label(new Rect(Screen.width-120,140,100,100), heightTex);
 GUI.Label(new Rect(Screen.width-120,260,100,100), zoomTex);
 }
 // Drawn outside the visibility check so the GUI can always be shown again.
-if(GUI.Button(new Rect(20,Screen.height - 50,(80),30),GUIstat)) 
+if(GUI.Button(new Rect(20,Screen.height - 50,80,30),GUIstat)) 
 {
-	if((GUIvisible) == 0) 
+	if(GUIvisible == 0) 
 	{
 		GUIvisible = 1;
 		GUIstat = "Hide GUI";
