@@ -11,9 +11,9 @@ public class ParticleHit : MonoBehaviour
 Particle[] particles = particleEmitter.particles;
 // A frame where the emitter has no live particles has nothing to test.
 if(particles.Length == 0) return;
-print("Particle"+(1)+"energy is"+particles[0].energy);
+print("Particle"+1+"energy is"+particles[0].energy);
 		// Energy above maxEnergy is the hit marker here; only the first particle is tested.
-		if(! (particles[0].energy <= particleEmitter.maxEnergy)) 
+		if(particles[0].energy > particleEmitter.maxEnergy) 
 		{
 		print("Hit Surface.");
 		}

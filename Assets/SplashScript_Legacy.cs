@@ -15,7 +15,7 @@ Particle[] _particles = particleEmitter.particles;
 for(int i= 0; i< particleEmitter.particleCount ; i++)
 {
 	// A particle whose energy was pushed above maxEnergy counts as a hit.
-	if(! (_particles[i].energy <= particleEmitter.maxEnergy)) 
+	if(_particles[i].energy > particleEmitter.maxEnergy) 
 	{
 		Transform _splash = (Transform)Object.Instantiate(splash, _particles[i].position, Quaternion.identity);
 		// Zero energy removes the particle, so one hit makes only one splash.

@@ -17,7 +17,7 @@ public class animation_blend : MonoBehaviour
 if(Input.GetKeyDown(KeyCode.Alpha0)) 
 {
 	// Ignores keys until Tok has passed, so a new blend can't cut off the one still running.
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		// With BSvar 0.5, a key at 3.0 s blocks further switches until after 3.5 s.
 		Tok = Time.time + BSvar;	
@@ -28,7 +28,7 @@ if(Input.GetKeyDown(KeyCode.Alpha0))
 
 if(Input.GetKeyDown(KeyCode.Alpha9)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_use",BSvar);
@@ -38,7 +38,7 @@ if(Input.GetKeyDown(KeyCode.Alpha9))
 
  if(Input.GetKeyDown(KeyCode.Alpha1)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_walk",BSvar);
@@ -47,7 +47,7 @@ if(Input.GetKeyDown(KeyCode.Alpha9))
 }
 if(Input.GetKeyDown(KeyCode.Alpha2)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_Lsidewalk",BSvar);
@@ -56,7 +56,7 @@ if(Input.GetKeyDown(KeyCode.Alpha2))
 }
 if(Input.GetKeyDown(KeyCode.Alpha3)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_Rsidewalk",BSvar);
@@ -65,7 +65,7 @@ if(Input.GetKeyDown(KeyCode.Alpha3))
 }
 if(Input.GetKeyDown(KeyCode.Alpha4)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_sneak",BSvar);
@@ -74,7 +74,7 @@ if(Input.GetKeyDown(KeyCode.Alpha4))
 }
 if(Input.GetKeyDown(KeyCode.Alpha5)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_run",BSvar);
@@ -83,7 +83,7 @@ if(Input.GetKeyDown(KeyCode.Alpha5))
 }
 if(Input.GetKeyDown(KeyCode.Alpha6)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_jump",BSvar);
@@ -92,7 +92,7 @@ if(Input.GetKeyDown(KeyCode.Alpha6))
 }
 if(Input.GetKeyDown(KeyCode.Alpha7)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_hoho",BSvar);
@@ -101,7 +101,7 @@ if(Input.GetKeyDown(KeyCode.Alpha7))
 }
 if(Input.GetKeyDown(KeyCode.Alpha8)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_give",BSvar);
@@ -110,7 +110,7 @@ if(Input.GetKeyDown(KeyCode.Alpha8))
 }
 if(Input.GetKeyDown(KeyCode.S)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_standstill",BSvar);
@@ -119,7 +119,7 @@ if(Input.GetKeyDown(KeyCode.S))
 }
 if(Input.GetKeyDown(KeyCode.I)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_idle",BSvar);
@@ -128,7 +128,7 @@ if(Input.GetKeyDown(KeyCode.I))
 }
 if(Input.GetKeyDown(KeyCode.T)) 
 {
-	if((Time.time <= Tok)== false) 
+	if(Time.time > Tok) 
 	{
 		Tok = Time.time + BSvar;
 		animation.CrossFade("Santa_Tpose",BSvar);

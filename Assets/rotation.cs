@@ -50,14 +50,14 @@ public class rotation : MonoBehaviour
 	
 	public virtual void Update ()
 	{
-if((TTstat == 1)== true) 
+if(TTstat == 1) 
 {
 	if(Input.GetKeyDown(KeyCode.Alpha1)) 
 	{
 		// Pressing the key for the speed that is already set does nothing.
-		if((KoefU != 0.2122f)== true) 
+		if(KoefU != 0.2122f) 
 		{
-			if((Time.time <= Tok)== false) 
+			if(Time.time > Tok) 
 			{
 				Tok = Time.time + BSvar;	
 				// The sign of the delta picks which ramp formula is used below.
@@ -72,9 +72,9 @@ if((TTstat == 1)== true)
 
 	if(Input.GetKeyDown(KeyCode.Alpha5)) 
 	{
-		if((KoefU != 0.9145f)== true) 
+		if(KoefU != 0.9145f) 
 		{
-			if((Time.time <= Tok)== false) 
+			if(Time.time > Tok) 
 			{
 				Tok = Time.time + BSvar;
 				deltaKoefU = 0.9145f - KoefU;
@@ -87,9 +87,9 @@ if((TTstat == 1)== true)
 	}
 if(Input.GetKeyDown(KeyCode.Alpha4)) 
 	{
-		if((KoefU != 0.1486f)== true) 
+		if(KoefU != 0.1486f) 
 		{
-			if((Time.time <= Tok)== false) 
+			if(Time.time > Tok) 
 			{
 				Tok = Time.time + BSvar;
 				deltaKoefU = 0.1486f - KoefU;
@@ -102,9 +102,9 @@ if(Input.GetKeyDown(KeyCode.Alpha4))
 	}		
 	if(Input.GetKeyDown(KeyCode.Alpha0)) 
 	{
-		      if((KoefU != -0.1224f)== true) 
+		      if(KoefU != -0.1224f) 
 		{
-			if((Time.time <= Tok)== false) 
+			if(Time.time > Tok) 
 			{
 				// This branch never sets Tok, so it does not start the input lockout the other
 				// keys start.
@@ -118,9 +118,9 @@ if(Input.GetKeyDown(KeyCode.Alpha4))
 	}		
 	if(Input.GetKeyDown(KeyCode.Alpha2)) 
 	{
-		if((KoefV != -0.1143f)== true) 
+		if(KoefV != -0.1143f) 
 		{
-			if((Time.time <= Tok)== false) 
+			if(Time.time > Tok) 
 			{
 				Tok = Time.time + BSvar;
 				deltaKoefV = -0.1143f - KoefV;
@@ -133,9 +133,9 @@ if(Input.GetKeyDown(KeyCode.Alpha4))
 	}		
 	if(Input.GetKeyDown(KeyCode.Alpha3)) 
 	{
-		if((KoefV != 0.1143f)== true) 
+		if(KoefV != 0.1143f) 
 		{
-			if((Time.time <= Tok)== false) 
+			if(Time.time > Tok) 
 			{
 				Tok = Time.time + BSvar;
 				deltaKoefV = 0.1143f - KoefV;
@@ -204,7 +204,7 @@ if(Input.GetKeyDown(KeyCode.Alpha6))
 	}
 }
 
-if((TTstat == 0)== true) 
+if(TTstat == 0) 
 				{
 
 					apsTT += Time.deltaTime;
@@ -212,9 +212,7 @@ if((TTstat == 0)== true)
 					// TT goes from 0 to 1 over the ramp.
 					TT = apsTT/BSvar;
 					
-					// Checks against 0.5 directly, not BSvar, so changing BSvar alone does not
-					// change when the ramp ends.
-					if((apsTT > 0.5f)== true) 
+					if(apsTT > BSvar) 
 					{
 						TTstat = 1;
 						TT = 1;
@@ -223,7 +221,7 @@ if((TTstat == 0)== true)
 					}
 				}
 				
-if((deltaKoefU > 0) == true)
+if(deltaKoefU > 0)
 				{
 					// Ramping up: starts at the old speed, KoefU - delta, and reaches KoefU when
 					// TT is 1; from 0 to 0.2122 it is 0.1061 halfway.
@@ -233,7 +231,7 @@ if((deltaKoefU > 0) == true)
 				}
 				
 				
-if((deltaKoefU < 0) == true)
+if(deltaKoefU < 0)
 				{
 					// Ramping down: starts at the old speed, KoefU - delta, and reaches KoefU when
 					// TT is 1.
@@ -243,7 +241,7 @@ if((deltaKoefU < 0) == true)
 				}
 				
 				
-if((deltaKoefV > 0) == true)
+if(deltaKoefV > 0)
 				{
 					BSPV = KoefV - (deltaKoefV - (deltaKoefV*TT));
 					soffsetV = Time.deltaTime*BSPV;
@@ -251,7 +249,7 @@ if((deltaKoefV > 0) == true)
 				}
 				
 				
-if((deltaKoefV < 0) == true)
+if(deltaKoefV < 0)
 				{
 					BSPV  = KoefV - (deltaKoefV - (deltaKoefV*TT));
 					soffsetV = Time.deltaTime * BSPV;
