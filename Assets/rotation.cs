@@ -221,35 +221,17 @@ if(TTstat == 0)
 					}
 				}
 				
-if(deltaKoefU > 0)
+if(deltaKoefU != 0)
 				{
-					// Ramping up: starts at the old speed, KoefU - delta, and reaches KoefU when
-					// TT is 1; from 0 to 0.2122 it is 0.1061 halfway.
-					BSPU = KoefU - (deltaKoefU - (deltaKoefU*TT));
-					soffsetU = Time.deltaTime*BSPU;
-					pomakU += soffsetU;
-				}
-				
-				
-if(deltaKoefU < 0)
-				{
-					// Ramping down: starts at the old speed, KoefU - delta, and reaches KoefU when
-					// TT is 1.
+					// Ramping up or down: starts at the old speed, KoefU - delta, and reaches KoefU
+					// when TT is 1; from 0 to 0.2122 it is 0.1061 halfway.
 					BSPU  = KoefU - (deltaKoefU - (deltaKoefU*TT));
 					soffsetU = Time.deltaTime * BSPU;
 					pomakU += soffsetU;
 				}
 				
 				
-if(deltaKoefV > 0)
-				{
-					BSPV = KoefV - (deltaKoefV - (deltaKoefV*TT));
-					soffsetV = Time.deltaTime*BSPV;
-					pomakV += soffsetV;
-				}
-				
-				
-if(deltaKoefV < 0)
+if(deltaKoefV != 0)
 				{
 					BSPV  = KoefV - (deltaKoefV - (deltaKoefV*TT));
 					soffsetV = Time.deltaTime * BSPV;
